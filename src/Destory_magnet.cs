@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Destory_magnet : MonoBehaviour {
+	public static bool powerstart;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Destory_shoesJ : MonoBehaviour {
+	public static bool shoespowerstart;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Destroy_shield : MonoBehaviour {
+	public static bool shield_stop;
+}

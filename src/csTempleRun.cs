@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class csTempleRun : MonoBehaviour {
+	public GameObject m_player;
+}
