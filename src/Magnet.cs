@@ -11,8 +11,6 @@ public class Magnet : MonoBehaviour {
     public Rigidbody rigidbody1;
 
 	void FixedUpdate () {
-        // The sphere is centred at the offset FieldPosition, but the gizmo below draws at the bare
-        // transform position.
         colliders = Physics.OverlapSphere(transform.position + FieldPosition, FieldRadius, MagnetLayer);
 
         foreach (Collider Item in colliders)
@@ -39,6 +37,6 @@ public class Magnet : MonoBehaviour {
     {
        
         Gizmos.color = Color.red;
-        Gizmos.DrawWireSphere(transform.position, FieldRadius);
+        Gizmos.DrawWireSphere(transform.position + FieldPosition, FieldRadius);
     }
 }

@@ -62,4 +62,13 @@ public class SceneTests {
 			Assert.EndsWith("glow: " + (power < 3), s.Frame(""));
 		}
 	}
+
+	[Fact]
+	public void GizmoIsDrawnAtTheFieldCentre () {
+		var output = new System.IO.StringWriter();
+		Console.SetOut(output);
+		s.magnet.FieldPosition = new(0, 1, 0);
+		s.magnet.SendMessage("OnDrawGizmosSelected", SendMessageOptions.RequireReceiver);
+		Assert.Equal("wire sphere at (0, 1, 0), radius 10, RGB(1, 0, 0)", output.ToString().Trim());
+	}
 }
