@@ -42,14 +42,12 @@ public class Resum : MonoBehaviour
     {
         
 
-        // Clicks are routed by raycast and SendMessage; RequireReceiver logs an error when the hit
-        // collider has no mouseDown or mouseUp.
         if (Input.GetMouseButtonDown(0))
         {
             Ray ray = cam1.camera.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
 
-            if (Physics.Raycast(ray, out hit, 1000))
+            if (Physics.Raycast(ray, out hit, 1000) && hit.collider.gameObject == gameObject)
                 hit.collider.SendMessage("mouseDown", SendMessageOptions.RequireReceiver);
         }
 
@@ -58,7 +56,7 @@ public class Resum : MonoBehaviour
             Ray ray = cam1.camera.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
 
-            if (Physics.Raycast(ray, out hit, 1000))
+            if (Physics.Raycast(ray, out hit, 1000) && hit.collider.gameObject == gameObject)
                 hit.collider.SendMessage("mouseUp", SendMessageOptions.RequireReceiver);
         }
     }

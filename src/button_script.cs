@@ -15,14 +15,14 @@ public class button_script : MonoBehaviour
 	
 	}
 	
-	void OnMouseDown()
+	void mouseDown()
 	{
         playsound.GetComponent<AudioSource>().audio.clip = button_click_1;
         playsound.GetComponent<AudioSource>().audio.Play();
         gameObject.renderer.material.mainTexture = image2;
 	}
 	
-	void OnMouseUp()
+	void mouseUp()
 	{
         gameObject.renderer.material.mainTexture = image1;
         // Hides the yes/no prompt first when it is open, so it does not stay on top of the
@@ -39,15 +39,13 @@ public class button_script : MonoBehaviour
 	void Update ()
 	{
 
-        // Each raycast hit receives OnMouseDown/OnMouseUp by message, on top of Unity's own mouse
-        // events for this collider.
         if (Input.GetMouseButtonDown(0))
         {
             Ray ray = cam1.camera.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
  
-            if (Physics.Raycast(ray, out hit, 1000))
-                hit.collider.SendMessage("OnMouseDown",SendMessageOptions.RequireReceiver);
+            if (Physics.Raycast(ray, out hit, 1000) && hit.collider.gameObject == gameObject)
+                hit.collider.SendMessage("mouseDown",SendMessageOptions.RequireReceiver);
         }
 		
 		 if (Input.GetMouseButtonUp(0))
@@ -55,8 +53,8 @@ public class button_script : MonoBehaviour
             Ray ray = cam1.camera.ScreenPointToRay(Input.mousePosition);
             RaycastHit hit;
  
-            if (Physics.Raycast(ray, out hit, 1000))
-                hit.collider.SendMessage("OnMouseUp",SendMessageOptions.RequireReceiver);
+            if (Physics.Raycast(ray, out hit, 1000) && hit.collider.gameObject == gameObject)
+                hit.collider.SendMessage("mouseUp",SendMessageOptions.RequireReceiver);
         }
 	}
 }
