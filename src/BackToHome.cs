@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class BackToHome : MonoBehaviour {
 	
-	public BackToHome() {
-	}
-
 	void Start() {
 	}
 	
