@@ -3,7 +3,7 @@ using UnityEngine;
 public class Magnet : MonoBehaviour {
 
     public LayerMask MagnetLayer;
-    public Vector3 FieldPosition = new Vector3(0, 0, 0);
+    public Vector3 FieldPosition = Vector3.zero;
     public float FieldRadius;
     public float FieldForce;
     public float FieldPull;

@@ -67,6 +67,7 @@ public class Transform : Component {
 public struct Vector3 {
 	public float x, y, z;
 	public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
+	public static Vector3 zero => new Vector3(0, 0, 0);
 	public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
 	public static Vector3 operator + (Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
 	public static Vector3 operator - (Vector3 a, Vector3 b) => a + b * -1;
